@@ -16,13 +16,11 @@ public class ObjectCounterTruck : MonoBehaviour {
 	}
 	
 	private void OnTriggerExit(Collider other) {
-		if (other.gameObject.tag == "stone" || other.gameObject.tag == "wood") {
+		if (lifes != 0 && (other.gameObject.tag == "stone" || other.gameObject.tag == "wood")) {
 			if (lifes != 0)
 				lifes--;
 			if (lifeText.text != "0")
 				lifeText.text = "   " + lifes.ToString();
-			// Also true on every later exit at zero, so each one replays the sound and starts
-			// another wait.
 			if (lifes == 0) {
 				aud.PlayOneShot(strr);
 				StartCoroutine(wait());
